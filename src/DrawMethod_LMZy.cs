@@ -24,7 +24,6 @@ namespace DrawMethod_LMZy
             double w1 = d["LMW1"];
             double w2 = d["LMW2"];
             double p1n = d["P1"] * Math.PI / 180.0;
-            double p1x = p1n;
             // h is h1 + 2, so the top edge sits at 2 - h = -h1; e.g. h1 = 0.5 gives z = -0.5.
             double h = h1 + 2;
 
@@ -37,7 +36,7 @@ namespace DrawMethod_LMZy
             // inner edge stays vertical with thickness h2.
             var pts = new Point[] { new Point(w1, 0, 2 - h),
             new Point(w1, 0, 2 - h - h2),
-            new Point(w1 + w2, 0, 2 - h - h2 - w2 * Math.Tan(p1x)),
+            new Point(w1 + w2, 0, 2 - h - h2 - w2 * Math.Tan(p1n)),
             new Point(w1 + w2, 0, 2 - h - w2 * Math.Tan(p1n))
             };
             var id = CCreateObject.CreatePline(ref pts[0], pts.Length, true);
